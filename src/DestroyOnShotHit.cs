@@ -1,0 +1,35 @@
+/*
+ * Removes this object when a tiro-tagged trigger enters it, leaving a particle effect in its
+ * place.
+ */
+using System;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class DestroyOnShotHit : MonoBehaviour
+{
+	public Transform particula;
+
+	public DestroyOnShotHit()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider hit)
+	{
+		bool num = RuntimeServices.EqualityOperator(((Component)hit).gameObject.tag, "tiro");
+		if (num)
+		{
+			// Destroy takes effect at the end of the frame, so this transform is still valid for
+			// the spawn below.
+			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Instantiate(particula, ((Component)this).transform.position, ((Component)this).transform.rotation);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
