@@ -23,6 +23,7 @@ public class pause : MonoBehaviour
 
 	public pause()
 	{
+		pauseStatus = Status.Off;
 	}
 
 	public virtual void Start()

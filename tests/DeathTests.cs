@@ -67,4 +67,39 @@ public class DeathTests : World
         Assert.NotNull(GameObject.Find("Menu"));
         Assert.Null(GameObject.Find("gameover"));
     }
+
+    GameObject Prompt()
+    {
+        GameObject prompt = Make("Continue", "Untagged", typeof(GUIText), typeof(continue_countDown));
+        Part<continue_countDown>(prompt).numberGui = Part<GUIText>(prompt);
+        Part<continue_countDown>(prompt).gameover = Asset("gameover", "Untagged").transform;
+        return prompt;
+    }
+
+    [Fact]
+    public void ThePromptCountsDownAtATenthOfTheSpeedAndYTakesAContinue()
+    {
+        GameObject prompt = Prompt();
+        Engine.Frame();
+        Assert.Equal(" 9", Part<GUIText>(prompt).text);
+        Engine.Run(29);
+        Assert.Equal(" 8", Part<GUIText>(prompt).text);
+        Assert.Equal(0.1f, Time.timeScale);
+        Engine.Hold("y");
+        Engine.Frame();
+        Assert.Equal((6, 6, 2, 1f), (HealthControl.LIVES, HealthControl.LIFE, candyzilla_stats.continues, Time.timeScale));
+        Assert.False(prompt);
+    }
+
+    [Fact]
+    public void ThePromptReachingZeroSpawnsGameover()
+    {
+        GameObject prompt = Prompt();
+        Engine.Run(8 * 30 - 5);
+        Assert.Null(GameObject.Find("gameover(Clone)"));
+        Engine.Run(10);
+        Assert.NotNull(GameObject.Find("gameover(Clone)"));
+        Assert.False(prompt);
+        Assert.Equal(1f, Time.timeScale);
+    }
 }

@@ -1,0 +1,95 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>J30 to J35: the HUD, pause, the cameras and the portal.</summary>
+public class HudTests : World
+{
+    [Fact]
+    public void TheHudShowsScoreAndTries()
+    {
+        GameObject hud = Make("HUD", "Untagged", typeof(GUIText), typeof(score));
+        GameObject tries = Make("tries", "Untagged", typeof(GUIText), typeof(vidas));
+        Part<score>(hud).scoreGui = Part<GUIText>(hud);
+        Part<vidas>(tries).vidasGui = Part<GUIText>(tries);
+        score.docinho = 30;
+        HealthControl.LIFE = 2;
+        Engine.Frame();
+        Assert.Equal(" 30", Part<GUIText>(hud).text);
+        Assert.Equal(" 2", Part<GUIText>(tries).text);
+    }
+
+    [Fact]
+    public void SmoothFollowStaysBehindAndAboveTurningWithTheTarget()
+    {
+        GameObject player = Make("candyzilla", "Player");
+        player.transform.Rotate(0, 90, 0);
+        GameObject camera = Make("Main Camera", "MainCamera", typeof(SmoothFollow));
+        Part<SmoothFollow>(camera).target = player.transform;
+        Engine.Run(3);
+        Vector3 p = camera.transform.position;
+        Assert.InRange(p.x, -10.1f, -9.9f);
+        Assert.InRange(p.y, 4.9f, 5f);
+        Assert.InRange(p.z, -0.1f, 0.1f);
+        Assert.InRange(camera.transform.forward.x, 0.8f, 1f);
+    }
+
+    [Fact]
+    public void TheFollowCameraTrailsThePlayerAboveAndLooksAtIt()
+    {
+        GameObject player = Make("candyzilla", "Player");
+        player.transform.Rotate(0, 90, 0);
+        GameObject camera = Make("Main Camera", "MainCamera");
+        camera.transform.position = V(0, 0, -10);
+        camera.AddComponent(typeof(FollowCameraWithLifeLoss));
+        Engine.Run(3);
+        Vector3 p = camera.transform.position;
+        Assert.True(p.x < -1f);
+        Assert.InRange(p.y, 4.9f, 5f);
+        Assert.InRange(p.z, -0.1f, 0.1f);
+        Assert.InRange(camera.transform.forward.x, 0.5f, 1f);
+    }
+
+    [Fact]
+    public void EscapePausesAndEscapeAgainResumes()
+    {
+        GameObject camera = Make("Main Camera", "MainCamera", typeof(Camera), typeof(pause));
+        Part<pause>(camera).pausegui = Asset("pause", "Untagged").transform;
+        Engine.Frame();
+        Engine.Hold("escape");
+        Engine.Frame();
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(AudioListener.pause);
+        Assert.NotNull(GameObject.Find("pause(Clone)"));
+        Engine.Release("escape");
+        Engine.Frame();
+        Engine.Hold("escape");
+        Engine.Frame();
+        Assert.Equal(1f, Time.timeScale);
+        Assert.False(AudioListener.pause);
+        Assert.Null(GameObject.Find("pause(Clone)"));
+    }
+
+    [Fact]
+    public void ThePortalKeepsOnePrimaryAnswersThePageAndSubmitsTheEditedStat()
+    {
+        Engine.Scenes["menu"] = () => Make("KongregateAPI", "Untagged", typeof(KongregateAPI));
+        Application.LoadLevel("menu");
+        string page = Printed(() => Engine.Run(0.05f));
+        Assert.Contains("kongregateUnitySupport.initAPI('KongregateAPI', 'OnKongregateAPILoaded');", page);
+        Assert.Contains("Not Connected", Engine.Drawn);
+        Object first = Object.FindObjectsOfType(typeof(KongregateAPI))[0];
+        Application.LoadLevel("menu");
+        Engine.Run(0.05f);
+        Assert.Same(first, Assert.Single(Object.FindObjectsOfType(typeof(KongregateAPI))));
+        GameObject.Find("KongregateAPI").SendMessage("OnKongregateAPILoaded", "42|guest2|abc");
+        Engine.Type("Score");
+        foreach (string button in new[] { "-", "+", "+", "-" })
+        {
+            Engine.ClickGui(button);
+            Engine.Frame();
+        }
+        Assert.Equal(new[] { "Connected!", "UserID: 42", "UserName: guest2", "gameAuthToken: abc", "1" }, Engine.Drawn);
+        Engine.ClickGui("sumbit stat!");
+        Assert.Contains("kongregate.stats.submit(\"Score\", 1)", Printed(Engine.Frame));
+    }
+}
