@@ -54,16 +54,18 @@ public class HudTests : World
     {
         GameObject camera = Make("Main Camera", "MainCamera", typeof(Camera), typeof(pause));
         Part<pause>(camera).pausegui = Asset("pause", "Untagged").transform;
-        Engine.Frame();
-        Engine.Hold("escape");
-        Engine.Frame();
+        void Escape()
+        {
+            Engine.Frame();
+            Engine.Hold("escape");
+            Engine.Frame();
+            Engine.Release("escape");
+        }
+        Escape();
         Assert.Equal(0f, Time.timeScale);
         Assert.True(AudioListener.pause);
         Assert.NotNull(GameObject.Find("pause(Clone)"));
-        Engine.Release("escape");
-        Engine.Frame();
-        Engine.Hold("escape");
-        Engine.Frame();
+        Escape();
         Assert.Equal(1f, Time.timeScale);
         Assert.False(AudioListener.pause);
         Assert.Null(GameObject.Find("pause(Clone)"));
