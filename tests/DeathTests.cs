@@ -13,11 +13,8 @@ public class DeathTests : World
         player = Make("candyzilla", "Player", typeof(Animation), typeof(candyzilla_stats));
         var stats = Part<candyzilla_stats>(player);
         stats.respawn = respawn.transform;
-        stats.gameover = Asset("gameover", "Untagged", typeof(gameover)).transform;
-        GameObject prompt = Asset("Continue", "Untagged", typeof(GUIText), typeof(continue_countDown));
-        Part<continue_countDown>(prompt).numberGui = Part<GUIText>(prompt);
-        Part<continue_countDown>(prompt).gameover = stats.gameover;
-        stats.Continue = prompt.transform;
+        stats.gameover = Asset("gameover", "Untagged").transform;
+        stats.Continue = Asset("Continue", "Untagged").transform;
         Make("HUD", "Untagged", typeof(HealthControl));
     }
 

@@ -94,4 +94,33 @@ public class HudTests : World
         Engine.ClickGui("sumbit stat!");
         Assert.Contains("kongregate.stats.submit(\"Score\", 1)", Printed(Engine.Frame));
     }
+
+    [Fact]
+    public void TheFollowCameraCostsALifeWhenItRunsIntoThePlayer()
+    {
+        Make("candyzilla", "Player", typeof(CharacterController));
+        Make("Main Camera", "MainCamera", typeof(Collider), typeof(Rigidbody), typeof(FollowCameraWithLifeLoss));
+        Engine.Frame();
+        Assert.Equal(2, HealthControl.LIVES);
+    }
+
+    [Fact]
+    public void SceneryBetweenCameraAndPlayerTurnsSeeThroughForThreeSecondsAndStoneIsOnlyPrinted()
+    {
+        Make("candyzilla", "Player", typeof(Collider));
+        Make("Main Camera", "MainCamera", typeof(OnFrontOFCAM)).transform.position = V(0, 0, -10);
+        GameObject tree = Make("tree", "cenario", typeof(Collider), typeof(Renderer), typeof(Makevisible));
+        tree.transform.position = V(0, 0, -5);
+        var look = Part<Makevisible>(tree);
+        look.Original = new Material();
+        look.Transparente = new Material();
+        Assert.Contains("iten no caminho:tree", Printed(() => Engine.Run(0.1f)));
+        Assert.Same(look.Transparente, Part<Renderer>(tree).material);
+        tree.transform.position = V(5, 0, -5);
+        Make("rock", "Stone", typeof(Collider)).transform.position = V(0, 0, -5);
+        Assert.Contains("iten no caminho:rock", Printed(() => Engine.Run(2.8f)));
+        Assert.Same(look.Transparente, Part<Renderer>(tree).material);
+        Engine.Run(0.2f);
+        Assert.Same(look.Original, Part<Renderer>(tree).material);
+    }
 }
