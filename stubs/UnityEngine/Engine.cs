@@ -49,20 +49,20 @@ namespace UnityEngine
             Time.deltaTime = 1f / 60f * Time.timeScale;
             Time.time += Time.deltaTime;
             Physics.Step();
-            foreach (MonoBehaviour b in Behaviours().Where(b => !b.started))
+            foreach (MonoBehaviour b in Behaviours(false))
             {
                 b.started = true;
                 Call(b, "Start");
             }
-            foreach (MonoBehaviour b in Behaviours()) Call(b, "Update");
+            foreach (MonoBehaviour b in Behaviours(true)) Call(b, "Update");
             foreach (Routine r in routines.ToArray())
             {
                 if (!r.owner) routines.Remove(r);
                 else if (r.frame < frameCount && Time.time >= r.until) Advance(r);
             }
-            foreach (MonoBehaviour b in Behaviours()) Call(b, "LateUpdate");
+            foreach (MonoBehaviour b in Behaviours(true)) Call(b, "LateUpdate");
             Drawn.Clear();
-            foreach (MonoBehaviour b in Behaviours()) Call(b, "OnGUI");
+            foreach (MonoBehaviour b in Behaviours(true)) Call(b, "OnGUI");
             guiClicks.Clear();
             foreach (var d in destroys.Where(d => d.due <= Time.time).ToArray())
             {
@@ -141,9 +141,10 @@ namespace UnityEngine
 
         internal static GameObject GameObjectOf(Object o) { return o is Component c ? c.gameObject : (GameObject)o; }
 
-        static List<MonoBehaviour> Behaviours()
+        /// <summary>The live scene behaviours that have, or have not yet, started.</summary>
+        static List<MonoBehaviour> Behaviours(bool started)
         {
-            return components.OfType<MonoBehaviour>().Where(b => b && (b.started || b.gameObject.inScene)).ToList();
+            return components.OfType<MonoBehaviour>().Where(b => b && b.started == started).ToList();
         }
 
         /// <summary>Awake and then Main, for a component of a scene object.</summary>
