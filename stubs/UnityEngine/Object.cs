@@ -30,27 +30,27 @@ namespace UnityEngine
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             var copies = new Dictionary<Object, Object>();
-            var parts = new List<Component>();
+            var parts = new List<(Component source, Component made)>();
             GameObject copy = Clone(Engine.GameObjectOf(original), null, copies, parts);
             copy.name += "(Clone)";
-            foreach (Component part in parts)
+            foreach ((Component source, Component made) in parts)
             {
-                for (Type type = part.GetType(); type != typeof(Component); type = type.BaseType)
+                for (Type type = source.GetType(); type != typeof(Component); type = type.BaseType)
                 {
                     foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        object value = field.GetValue(part);
-                        if (value is Object o && copies.TryGetValue(o, out Object counterpart)) field.SetValue(part, counterpart);
+                        object value = field.GetValue(source);
+                        field.SetValue(made, value is Object o && copies.TryGetValue(o, out Object counterpart) ? counterpart : value);
                     }
                 }
             }
             copy.transform.position = position;
             copy.transform.rotation = rotation;
-            foreach (Component part in parts) Engine.Wake(part);
+            foreach ((Component _, Component made) in parts) Engine.Wake(made);
             return copies[original];
         }
 
-        static GameObject Clone(GameObject source, Transform parent, Dictionary<Object, Object> copies, List<Component> parts)
+        static GameObject Clone(GameObject source, Transform parent, Dictionary<Object, Object> copies, List<(Component, Component)> parts)
         {
             var copy = new GameObject(source.name) { tag = source.tag, layer = source.layer };
             copies[source] = copy;
@@ -59,16 +59,9 @@ namespace UnityEngine
             foreach (Component part in source.components.Skip(1))
             {
                 var made = (Component)Activator.CreateInstance(part.GetType());
-                for (Type type = part.GetType(); type != typeof(Component); type = type.BaseType)
-                {
-                    foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    {
-                        field.SetValue(made, field.GetValue(part));
-                    }
-                }
                 copy.Attach(made);
                 copies[part] = made;
-                parts.Add(made);
+                parts.Add((part, made));
             }
             foreach (Transform child in source.transform.children) Clone(child.gameObject, copy.transform, copies, parts);
             return copy;
