@@ -35,8 +35,7 @@ namespace UnityEngine
             transform.position = p;
             foreach (Collider other in Physics.Live().Where(c => c != this && !c.isTrigger && Physics.Overlap(this, c)).ToArray())
             {
-                var hit = new ControllerColliderHit(other.gameObject);
-                foreach (MonoBehaviour behaviour in gameObject.components.OfType<MonoBehaviour>().ToArray()) Engine.Call(behaviour, "OnControllerColliderHit", hit);
+                gameObject.SendMessage("OnControllerColliderHit", new ControllerColliderHit(other.gameObject));
             }
         }
 
@@ -114,15 +113,15 @@ namespace UnityEngine
                     if (!touching.Add((a, b)) || !a || !b) continue;
                     if (a.isTrigger || b.isTrigger)
                     {
-                        Send(a, "OnTriggerEnter", b);
-                        Send(b, "OnTriggerEnter", a);
+                        a.gameObject.SendMessage("OnTriggerEnter", b);
+                        b.gameObject.SendMessage("OnTriggerEnter", a);
                     }
                     else if (a.rigidbody || b.rigidbody)
                     {
                         Vector3 pa = a.transform.position, pb = b.transform.position;
                         Vector3 point = Vector3.Lerp(pa, pb, 0.5f);
-                        Send(a, "OnCollisionEnter", new Collision(b.gameObject, new ContactPoint { point = point, normal = Direction(pb, pa) }));
-                        Send(b, "OnCollisionEnter", new Collision(a.gameObject, new ContactPoint { point = point, normal = Direction(pa, pb) }));
+                        a.gameObject.SendMessage("OnCollisionEnter", new Collision(b.gameObject, new ContactPoint { point = point, normal = Direction(pb, pa) }));
+                        b.gameObject.SendMessage("OnCollisionEnter", new Collision(a.gameObject, new ContactPoint { point = point, normal = Direction(pa, pb) }));
                     }
                 }
             }
@@ -132,14 +131,6 @@ namespace UnityEngine
         {
             N.Vector3 d = (to - from).Sys;
             return d.LengthSquared() < 1e-12f ? Vector3.up : Vector3.From(N.Vector3.Normalize(d));
-        }
-
-        static void Send(Collider to, string method, object value)
-        {
-            foreach (MonoBehaviour behaviour in to.gameObject.components.OfType<MonoBehaviour>().ToArray())
-            {
-                if (behaviour) Engine.Call(behaviour, method, value);
-            }
         }
 
         public static bool Linecast(Vector3 start, Vector3 end, out RaycastHit hitInfo)
