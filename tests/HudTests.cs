@@ -77,11 +77,11 @@ public class HudTests : World
         Engine.Scenes["menu"] = () => Make("KongregateAPI", "Untagged", typeof(KongregateAPI));
         Application.LoadLevel("menu");
         string page = Printed(() => Engine.Run(0.05f));
-        Assert.Contains("kongregateUnitySupport.initAPI('KongregateAPI', 'OnKongregateAPILoaded');", page);
         Assert.Contains("Not Connected", Engine.Drawn);
         Object first = Object.FindObjectsOfType(typeof(KongregateAPI))[0];
         Application.LoadLevel("menu");
-        Engine.Run(0.05f);
+        page += Printed(() => Engine.Run(0.05f));
+        Assert.Single(page.Split('\n'), line => line.Contains("kongregateUnitySupport.initAPI('KongregateAPI', 'OnKongregateAPILoaded');"));
         Assert.Same(first, Assert.Single(Object.FindObjectsOfType(typeof(KongregateAPI))));
         GameObject.Find("KongregateAPI").SendMessage("OnKongregateAPILoaded", "42|guest2|abc");
         Engine.Type("Score");

@@ -82,7 +82,7 @@ public class PlayerTests : World
         Vector3 p = player.transform.position;
         Assert.InRange(p.z, 9.7f, 9.9f);
         Assert.InRange(p.x, 1.7f, 1.8f);
-        Assert.InRange(p.y, 0.1f, 0.2f);
+        Assert.True(p.y > 2f);
         Engine.Hold("Fire1");
         Engine.Frame();
         Rigidbody shot = Part<Rigidbody>(GameObject.Find("tiro(Clone)"));

@@ -64,12 +64,12 @@ namespace UnityEngine
             Drawn.Clear();
             foreach (MonoBehaviour b in Behaviours(true)) Call(b, "OnGUI");
             guiClicks.Clear();
+            if (levelToLoad != null) LoadLevel();
             foreach (var d in destroys.Where(d => d.due <= Time.time).ToArray())
             {
                 destroys.Remove(d);
                 Remove(d.target);
             }
-            if (levelToLoad != null) LoadLevel();
         }
 
         /// <summary>Runs frames for that many real seconds, 60 a second.</summary>

@@ -5,10 +5,10 @@ using System.Linq;
 
 namespace UnityEngine
 {
+    /// <summary>ClampForever is not 0, so a wrapMode that was never set is not ClampForever.</summary>
     public enum WrapMode
     {
-        Default,
-        ClampForever
+        ClampForever = 1
     }
 
     public enum QueueMode
@@ -35,11 +35,7 @@ namespace UnityEngine
         public WrapMode wrapMode;
         string clip;
 
-        public bool Play(string animation)
-        {
-            clip = animation;
-            return true;
-        }
+        public void Play(string animation) { clip = animation; }
 
         public void PlayQueued(string animation, QueueMode queue) { clip = animation; }
 
@@ -148,7 +144,6 @@ namespace UnityEngine
         static string Script(object value)
         {
             if (value is string s) return "\"" + s.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
-            if (value is bool b) return b ? "true" : "false";
             return Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
         }
     }

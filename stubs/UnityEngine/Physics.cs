@@ -26,6 +26,7 @@ namespace UnityEngine
     public class CharacterController : Collider
     {
         public bool isGrounded;
+        float fallSpeed;
 
         public void Move(Vector3 motion)
         {
@@ -39,9 +40,12 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>Moves across x and z, falling at a speed that grows by 9.81 a second until it ends on the ground.</summary>
         public void SimpleMove(Vector3 speed)
         {
-            Move(new Vector3(speed.x * Time.deltaTime, -9.81f * Time.deltaTime, speed.z * Time.deltaTime));
+            fallSpeed += 9.81f * Time.deltaTime;
+            Move(new Vector3(speed.x * Time.deltaTime, -fallSpeed * Time.deltaTime, speed.z * Time.deltaTime));
+            if (isGrounded) fallSpeed = 0f;
         }
     }
 
