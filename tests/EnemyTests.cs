@@ -71,7 +71,7 @@ public class EnemyTests : World
     [InlineData(typeof(GhostShooter), "stand")]
     public void ShootersTurnToThePlayerAndFireOnceInEachOddSecond(Type script, string clip)
     {
-        Make("candyzilla", "Player");
+        GameObject player = Make("candyzilla", "Player");
         GameObject shooter = Make("ghost", "Untagged", typeof(Animation), script);
         new GameObject("spawnpointfantasma").transform.parent = shooter.transform;
         script.GetField("bullitPrefab").SetValue(shooter.GetComponent(script), Asset("bala", "Untagged", typeof(Rigidbody)).transform);
@@ -86,9 +86,15 @@ public class EnemyTests : World
         Assert.Equal(1, Count(typeof(Rigidbody)));
         Engine.Run(1);
         Assert.Equal(2, Count(typeof(Rigidbody)));
+        player.transform.position = V(0, 0, shooter.transform.position.z - 11);
+        Engine.Run(2);
+        Assert.Equal(2, Count(typeof(Rigidbody)));
         if (script != typeof(EnemyAttacker)) return;
         Assert.InRange(shooter.transform.position.z, 5f, 6.6f);
         Assert.InRange(shooter.transform.position.y, 0.9f, 1f);
+        Part<EnemyAttacker>(shooter).range = 30;
+        Engine.Run(0.5f);
+        Assert.Equal(2, Count(typeof(Rigidbody)));
     }
 
     [Theory]
@@ -113,18 +119,6 @@ public class EnemyTests : World
         GameObject shot = Body("shot", "Untagged", at, false, parts);
         ((Rigidbody)shot.AddComponent(typeof(Rigidbody))).velocity = velocity;
         return shot;
-    }
-
-    [Theory]
-    [InlineData(typeof(ProjectileDamage))]
-    [InlineData(typeof(ImpactEffect))]
-    public void AShotThatHitsNothingGoesAfterItsLifeTime(Type script)
-    {
-        GameObject shot = Shot(V(0, 0, 0), V(0, 0, 10), script);
-        Engine.Run(0.4f);
-        Assert.True(shot);
-        Engine.Run(0.2f);
-        Assert.False(shot);
     }
 
     [Fact]
@@ -172,9 +166,12 @@ public class EnemyTests : World
         GameObject wall = Body("muro", "Untagged", V(0, 0, 0), false, typeof(destruindo_muro));
         Part<destruindo_muro>(wall).count = 5;
         Part<destruindo_muro>(wall).particula = Asset("particula", "Untagged").transform;
-        score.docinho = 4;
-        Shot(V(0, 0, 2), V(0, 0, -10));
-        Engine.Run(0.5f);
+        foreach (int candies in new[] { 4, 6 })
+        {
+            score.docinho = candies;
+            Shot(V(0, 0, 2), V(0, 0, -10));
+            Engine.Run(0.5f);
+        }
         Assert.True(wall);
         score.docinho = 5;
         Shot(V(0, 0, 2), V(0, 0, -10));

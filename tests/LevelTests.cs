@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>J5, J24, J26, J28, J29: level pieces.</summary>
+/// <summary>J5, J24, J26, J28, J29: level pieces; the lifeTime of J21 and J23's shots.</summary>
 public class LevelTests : World
 {
     [Fact]
@@ -36,8 +36,11 @@ public class LevelTests : World
     {
         GameObject gate = Make("gate", "Untagged", typeof(Animation), typeof(gate));
         Part<gate>(gate).count = 20;
-        score.docinho = 10;
-        Engine.Frame();
+        foreach (int candies in new[] { 10, 30 })
+        {
+            score.docinho = candies;
+            Engine.Frame();
+        }
         Assert.False(gate.animation.IsPlaying("open"));
         score.docinho = 20;
         Engine.Frame();
@@ -72,12 +75,14 @@ public class LevelTests : World
     [Theory]
     [InlineData(typeof(destruindo_audio))]
     [InlineData(typeof(destruindo_pulo))]
+    [InlineData(typeof(ProjectileDamage))]
+    [InlineData(typeof(ImpactEffect))]
     public void ShortLivedObjectsGoAfterTheirLifeTime(System.Type part)
     {
         GameObject effect = Make("effect", "Untagged", part);
         Engine.Run(0.4f);
         Assert.True(effect);
         Engine.Run(0.2f);
-        Assert.Null(GameObject.Find("effect"));
+        Assert.False(effect);
     }
 }

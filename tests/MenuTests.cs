@@ -20,18 +20,24 @@ public class MenuTests : World
 
     static bool Playing(string name, string clip) { return GameObject.Find(name).animation.IsPlaying(clip); }
 
+    /// <summary>Hovering shows Over, leaving shows Normal.</summary>
+    static void HoverSwaps(GameObject button, System.Type script)
+    {
+        Texture2D over = new Texture2D(), normal = new Texture2D();
+        script.GetField("Over").SetValue(button.GetComponent(script), over);
+        script.GetField("Normal").SetValue(button.GetComponent(script), normal);
+        Engine.Hover(button);
+        Assert.Same(over, Part<GUITexture>(button).texture);
+        Engine.Hover(null);
+        Assert.Same(normal, Part<GUITexture>(button).texture);
+    }
+
     [Fact]
     public void TitleStartSwapsOnHoverThenFadesAndLoadsThreeSecondsLater()
     {
         Make("title", "Untagged", typeof(Animation));
         GameObject start = Button(typeof(TitleStartButton));
-        var script = Part<TitleStartButton>(start);
-        script.Over = new Texture2D();
-        script.Normal = new Texture2D();
-        Engine.Hover(start);
-        Assert.Same(script.Over, Part<GUITexture>(start).texture);
-        Engine.Hover(null);
-        Assert.Same(script.Normal, Part<GUITexture>(start).texture);
+        HoverSwaps(start, typeof(TitleStartButton));
         Engine.Click(start);
         Assert.True(Playing("title", "fadeout"));
         Assert.True(Part<AudioSource>(start).isPlaying);
@@ -46,6 +52,7 @@ public class MenuTests : World
     {
         Panels();
         GameObject play = Button(typeof(button_PLAY));
+        HoverSwaps(play, typeof(button_PLAY));
         Engine.Click(play);
         Assert.True(Playing("Menu", "fade_out"));
         Assert.True(Playing("pop_quality", "quality_invisible"));
@@ -72,13 +79,12 @@ public class MenuTests : World
     [Fact]
     public void QualityButtonsSetTheLevelAndPlayTheirSound()
     {
-        GameObject fantastic = Button(typeof(button_Q_fantastic));
-        Engine.Click(fantastic);
-        Assert.Equal(QualityLevel.Fantastic, QualitySettings.currentLevel);
-        Assert.True(Part<AudioSource>(fantastic).isPlaying);
-        Engine.Click(Button(typeof(button_Q_good)));
-        Assert.Equal(QualityLevel.Good, QualitySettings.currentLevel);
-        Engine.Click(Button(typeof(button_Q_fast)));
-        Assert.Equal(QualityLevel.Fastest, QualitySettings.currentLevel);
+        foreach ((System.Type script, QualityLevel level) in new[] { (typeof(button_Q_fantastic), QualityLevel.Fantastic), (typeof(button_Q_good), QualityLevel.Good), (typeof(button_Q_fast), QualityLevel.Fastest) })
+        {
+            GameObject button = Button(script);
+            Engine.Click(button);
+            Assert.Equal(level, QualitySettings.currentLevel);
+            Assert.True(Part<AudioSource>(button).isPlaying);
+        }
     }
 }

@@ -87,6 +87,10 @@ public class PlayerTests : World
         Engine.Frame();
         Rigidbody shot = Part<Rigidbody>(GameObject.Find("tiro(Clone)"));
         Assert.InRange(shot.velocity.z, 39f, 40f);
+        Assert.Equal(GameObject.Find("spawnpoint").transform.position, shot.transform.position);
+        HealthControl.LIVES = -1;
+        Engine.Frame();
+        Assert.Equal(-1, HealthControl.LIVES);
         HealthControl.LIVES = 0;
         Engine.Frame();
         Assert.Equal(3, HealthControl.LIVES);
