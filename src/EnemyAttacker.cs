@@ -26,6 +26,7 @@ public class EnemyAttacker : UnityEngine.MonoBehaviour {
         target = (UnityEngine.Transform) UnityEngine.GameObject.FindWithTag("Player").transform;
     }
     public virtual void Update() {
+        if (!target) return;
         float wantedHeight = target.position.y + height;
         float currentHeight = transform.position.y;
         // Height eases toward one unit above the target; with heightDamping 2 at 60 frames each

@@ -61,13 +61,12 @@ public class FollowCameraWithLifeLoss : MonoBehaviour
 		float num = target.position.y + height;
 		float y2 = ((Component)this).transform.eulerAngles.y;
 		float y3 = ((Component)this).transform.position.y;
-		float num2 = Vector3.Distance(((Component)target).transform.position, ((Component)this).transform.position);
+		float num2 = Vector3.Distance(((Component)target).transform.position, new Vector3(((Component)this).transform.position.x, target.position.y, ((Component)this).transform.position.z));
 		float z = ((Component)this).transform.position.z;
 		y2 = Mathf.LerpAngle(y2, y, rotationDamping * Time.deltaTime);
 		y3 = Mathf.Lerp(y3, num, heightDamping * Time.deltaTime);
-		// The radius eases from the current camera-to-target distance toward the camera's own
-		// world z coordinate. The distance field is not used here.
-		num2 = Mathf.Lerp(num2, z, distanceDamping * Time.deltaTime);
+		// The radius eases from the current level camera-to-target distance toward distance.
+		num2 = Mathf.Lerp(num2, distance, distanceDamping * Time.deltaTime);
 		Quaternion quaternion = Quaternion.Euler((float)0, y2, (float)0);
 		((Component)this).transform.position = target.position;
 		((Component)this).transform.position = ((Component)this).transform.position - quaternion * Vector3.forward * num2;

@@ -80,7 +80,7 @@ public class KongregateAPI : UnityEngine.MonoBehaviour {
         // If a scanned instance is already marked primary, this GameObject is destroyed; otherwise
         // this instance becomes primary.
         KongregateAPI[] scripts = (UnityEngine.Object.FindObjectsOfType(typeof(KongregateAPI)) as KongregateAPI[]);
-        for (int i = 0; (i < ((System.Array)(scripts)).Length - 1); ++i) {
+        for (int i = 0; (i < ((System.Array)(scripts)).Length); ++i) {
             if (scripts[i].primaryScript) {
                 primaryFound = true;
             }

@@ -1,7 +1,8 @@
 /*
  * Hides the cursor and drives this object as an aim marker toward the world point under the mouse,
  * turning it to face that point. Each frame a physics ray from the main camera through the mouse
- * supplies the point. A horizontal plane through the object decides whether the point is taken.
+ * supplies the point when it hits. A horizontal plane through the object also decides whether the
+ * point is taken.
  * The object then eases toward the last target at a rate of smooth per second.
  */
 using System;
@@ -47,7 +48,7 @@ public class pointmouse : MonoBehaviour
 			Debug.DrawLine(ray.origin, raycastHit.point);
 		}
 		bool num3 = plane.Raycast(ray, out enter);
-		if (num3)
+		if (num2 && num3)
 		{
 			Vector3 point = raycastHit.point;
 			// targetPosition persists between frames, so the object keeps easing toward the last

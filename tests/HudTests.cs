@@ -40,10 +40,10 @@ public class HudTests : World
         player.transform.Rotate(0, 90, 0);
         GameObject camera = Make("Main Camera", "MainCamera");
         camera.transform.position = V(0, 0, -10);
-        camera.AddComponent(typeof(FollowCameraWithLifeLoss));
+        ((FollowCameraWithLifeLoss)camera.AddComponent(typeof(FollowCameraWithLifeLoss))).distance = 6;
         Engine.Run(3);
         Vector3 p = camera.transform.position;
-        Assert.True(p.x < -1f);
+        Assert.InRange(p.x, -6.1f, -5.9f);
         Assert.InRange(p.y, 4.9f, 5f);
         Assert.InRange(p.z, -0.1f, 0.1f);
         Assert.InRange(camera.transform.forward.x, 0.5f, 1f);

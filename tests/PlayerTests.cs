@@ -160,5 +160,8 @@ public class PlayerTests : World
         Assert.False(Screen.showCursor);
         Assert.InRange(marker.transform.position.x, 3.7f, 3.9f);
         Assert.InRange(marker.transform.forward.x, 0.9f, 1f);
+        floor.layer = 10;
+        Engine.Run(1);
+        Assert.InRange(marker.transform.position.x, 3.7f, 3.9f);
     }
 }
