@@ -62,7 +62,6 @@ public class FollowCameraWithLifeLoss : MonoBehaviour
 		float y2 = ((Component)this).transform.eulerAngles.y;
 		float y3 = ((Component)this).transform.position.y;
 		float num2 = Vector3.Distance(((Component)target).transform.position, new Vector3(((Component)this).transform.position.x, target.position.y, ((Component)this).transform.position.z));
-		float z = ((Component)this).transform.position.z;
 		y2 = Mathf.LerpAngle(y2, y, rotationDamping * Time.deltaTime);
 		y3 = Mathf.Lerp(y3, num, heightDamping * Time.deltaTime);
 		// The radius eases from the current level camera-to-target distance toward distance.

@@ -26,11 +26,17 @@ public class HudTests : World
         GameObject camera = Make("Main Camera", "MainCamera", typeof(SmoothFollow));
         Part<SmoothFollow>(camera).target = player.transform;
         Engine.Run(3);
+        BehindAndAbove(camera, 10, 0.8f);
+    }
+
+    /// <summary>The camera stands distance behind the player turned to +x and 5 above, facing it.</summary>
+    static void BehindAndAbove(GameObject camera, float distance, float facing)
+    {
         Vector3 p = camera.transform.position;
-        Assert.InRange(p.x, -10.1f, -9.9f);
+        Assert.InRange(p.x, -distance - 0.1f, -distance + 0.1f);
         Assert.InRange(p.y, 4.9f, 5f);
         Assert.InRange(p.z, -0.1f, 0.1f);
-        Assert.InRange(camera.transform.forward.x, 0.8f, 1f);
+        Assert.InRange(camera.transform.forward.x, facing, 1f);
     }
 
     [Fact]
@@ -42,11 +48,7 @@ public class HudTests : World
         camera.transform.position = V(0, 0, -10);
         ((FollowCameraWithLifeLoss)camera.AddComponent(typeof(FollowCameraWithLifeLoss))).distance = 6;
         Engine.Run(3);
-        Vector3 p = camera.transform.position;
-        Assert.InRange(p.x, -6.1f, -5.9f);
-        Assert.InRange(p.y, 4.9f, 5f);
-        Assert.InRange(p.z, -0.1f, 0.1f);
-        Assert.InRange(camera.transform.forward.x, 0.5f, 1f);
+        BehindAndAbove(camera, 6, 0.5f);
     }
 
     [Fact]
