@@ -43,8 +43,7 @@ public class FollowCameraWithLifeLoss : MonoBehaviour
 	{
 		// The tag is read through a dynamic property lookup, and each contact with a Player-tagged
 		// collider removes one life.
-		bool num = RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(hit.gameObject, "tag"), "Player");
-		if (num)
+		if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(hit.gameObject, "tag"), "Player"))
 		{
 			HealthControl.LIVES--;
 		}
@@ -57,23 +56,22 @@ public class FollowCameraWithLifeLoss : MonoBehaviour
 		{
 			return;
 		}
-		float y = target.eulerAngles.y;
-		float num = target.position.y + height;
-		float y2 = ((Component)this).transform.eulerAngles.y;
-		float y3 = ((Component)this).transform.position.y;
-		float num2 = Vector3.Distance(((Component)target).transform.position, new Vector3(((Component)this).transform.position.x, target.position.y, ((Component)this).transform.position.z));
-		y2 = Mathf.LerpAngle(y2, y, rotationDamping * Time.deltaTime);
-		y3 = Mathf.Lerp(y3, num, heightDamping * Time.deltaTime);
+		float wantedRotationAngle = target.eulerAngles.y;
+		float wantedHeight = target.position.y + height;
+		float currentRotationAngle = transform.eulerAngles.y;
+		float currentHeight = transform.position.y;
+		float currentDistance = Vector3.Distance(target.position, new Vector3(transform.position.x, target.position.y, transform.position.z));
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
 		// The radius eases from the current level camera-to-target distance toward distance.
-		num2 = Mathf.Lerp(num2, distance, distanceDamping * Time.deltaTime);
-		Quaternion quaternion = Quaternion.Euler((float)0, y2, (float)0);
-		((Component)this).transform.position = target.position;
-		((Component)this).transform.position = ((Component)this).transform.position - quaternion * Vector3.forward * num2;
-		float y4 = y3;
-		Vector3 position = ((Component)this).transform.position;
-		position.y = y4;
-		((Component)this).transform.position = position;
-		((Component)this).transform.LookAt(target);
+		currentDistance = Mathf.Lerp(currentDistance, distance, distanceDamping * Time.deltaTime);
+		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
+		transform.position = target.position;
+		transform.position = transform.position - currentRotation * Vector3.forward * currentDistance;
+		Vector3 position = transform.position;
+		position.y = currentHeight;
+		transform.position = position;
+		transform.LookAt(target);
 	}
 
 	public virtual void Main()

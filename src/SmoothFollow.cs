@@ -37,22 +37,21 @@ public class SmoothFollow : MonoBehaviour
 			// is.
 			return;
 		}
-		float y = target.eulerAngles.y;
-		float num = target.position.y + height;
-		float y2 = ((Component)this).transform.eulerAngles.y;
-		float y3 = ((Component)this).transform.position.y;
+		float wantedRotationAngle = target.eulerAngles.y;
+		float wantedHeight = target.position.y + height;
+		float currentRotationAngle = transform.eulerAngles.y;
+		float currentHeight = transform.position.y;
 		// LerpAngle takes the short way around 360 degrees, so a yaw of 350 easing toward 10
 		// passes through 0, not through 180.
-		y2 = Mathf.LerpAngle(y2, y, rotationDamping * Time.deltaTime);
-		y3 = Mathf.Lerp(y3, num, heightDamping * Time.deltaTime);
-		Quaternion quaternion = Quaternion.Euler((float)0, y2, (float)0);
-		((Component)this).transform.position = target.position;
-		((Component)this).transform.position = ((Component)this).transform.position - quaternion * Vector3.forward * distance;
-		float y4 = y3;
-		Vector3 position = ((Component)this).transform.position;
-		position.y = y4;
-		((Component)this).transform.position = position;
-		((Component)this).transform.LookAt(target);
+		currentRotationAngle = Mathf.LerpAngle(currentRotationAngle, wantedRotationAngle, rotationDamping * Time.deltaTime);
+		currentHeight = Mathf.Lerp(currentHeight, wantedHeight, heightDamping * Time.deltaTime);
+		Quaternion currentRotation = Quaternion.Euler(0, currentRotationAngle, 0);
+		transform.position = target.position;
+		transform.position = transform.position - currentRotation * Vector3.forward * distance;
+		Vector3 position = transform.position;
+		position.y = currentHeight;
+		transform.position = position;
+		transform.LookAt(target);
 	}
 
 	public virtual void Main()
