@@ -10,8 +10,7 @@ public class CoinPickup : UnityEngine.MonoBehaviour {
     public virtual void OnTriggerEnter(UnityEngine.Collider other) {
         if (((UnityEngine.Component)other).gameObject.tag == "Player") {
             score.docinho += 10;
-            UnityEngine.Transform go = null;
-            go = (UnityEngine.Transform) UnityEngine.Object.Instantiate(particula, transform.position, transform.rotation);
+            UnityEngine.Object.Instantiate(particula, transform.position, transform.rotation);
             UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
         }
     }

@@ -19,16 +19,13 @@ public class DestroyOnPlayerTouch : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool flag = RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "Player");
-		bool num = flag;
-		if (num)
+		if (RuntimeServices.EqualityOperator(other.gameObject.tag, "Player"))
 		{
 			// There is no lower bound here, so LIVES can drop below zero, which candyzilla_stats
 			// treats as dead.
 			HealthControl.LIVES--;
-			Transform transform = null;
-			transform = (Transform)RuntimeServices.Coerce(UnityEngine.Object.Instantiate(particula, ((Component)this).transform.position, ((Component)this).transform.rotation), typeof(Transform));
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Instantiate(particula, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 

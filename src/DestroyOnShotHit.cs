@@ -19,13 +19,12 @@ public class DestroyOnShotHit : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider hit)
 	{
-		bool num = RuntimeServices.EqualityOperator(((Component)hit).gameObject.tag, "tiro");
-		if (num)
+		if (RuntimeServices.EqualityOperator(hit.gameObject.tag, "tiro"))
 		{
 			// Destroy takes effect at the end of the frame, so this transform is still valid for
 			// the spawn below.
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
-			UnityEngine.Object.Instantiate(particula, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Instantiate(particula, transform.position, transform.rotation);
 		}
 	}
 

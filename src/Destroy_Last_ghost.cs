@@ -21,7 +21,7 @@ public class Destroy_Last_ghost : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		if (RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "Player"))
+		if (RuntimeServices.EqualityOperator(other.gameObject.tag, "Player"))
 		{
 			enemyhealtlast.Healt = 0;
 			// The bonus multiplies candies, LIFE and continues, for example 12 × 2 × 3 = 72. Any

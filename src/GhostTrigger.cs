@@ -9,8 +9,7 @@ public class GhostTrigger : UnityEngine.MonoBehaviour {
     /// </summary>
     public virtual void OnTriggerEnter(UnityEngine.Collider other) {
         if (((UnityEngine.Component)other).gameObject.tag == "Player") {
-            UnityEngine.Transform go = null;
-            go = (UnityEngine.Transform) UnityEngine.Object.Instantiate(fantasma, transform.position, transform.rotation);
+            UnityEngine.Object.Instantiate(fantasma, transform.position, transform.rotation);
             UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
         }
     }

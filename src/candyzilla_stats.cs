@@ -41,95 +41,78 @@ public class candyzilla_stats : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collision)
 	{
-		bool num = RuntimeServices.EqualityOperator(((Component)collision).gameObject.tag, "checkpoint");
-		if (num)
+		if (RuntimeServices.EqualityOperator(collision.gameObject.tag, "checkpoint"))
 		{
 			// Moves the scene object named ReSpawnPoint to the player. The checkpoint is then
 			// destroyed, so it can only fire once.
-			GameObject.Find("ReSpawnPoint").transform.position = ((Component)this).transform.position;
-			UnityEngine.Object.Destroy(((Component)collision).gameObject);
+			GameObject.Find("ReSpawnPoint").transform.position = transform.position;
+			UnityEngine.Object.Destroy(collision.gameObject);
 		}
 	}
 
 	public virtual IEnumerator OnControllerColliderHit(ControllerColliderHit hit)
 	{
-		bool num = RuntimeServices.EqualityOperator(hit.gameObject.tag, "fallout");
 		// Touching fallout costs one life and marks a pending death for LateUpdate.
-		if (num)
+		if (RuntimeServices.EqualityOperator(hit.gameObject.tag, "fallout"))
 		{
 			HealthControl.LIVES--;
 			dead = true;
 		}
-		bool num2 = RuntimeServices.EqualityOperator(hit.gameObject.tag, "Enemy");
 		// Enemy contact costs a life at most once per damageRate seconds. For example, a hit at 4
 		// s blocks further damage until after 7 s.
-		if (num2 && !(!(Time.time > nextDamage)))
+		if (RuntimeServices.EqualityOperator(hit.gameObject.tag, "Enemy") && Time.time > nextDamage)
 		{
 			nextDamage = Time.time + damageRate;
 			HealthControl.LIVES--;
 		}
-		bool num3 = RuntimeServices.EqualityOperator(hit.gameObject.tag, "cogumelo");
-		if (num3)
+		if (RuntimeServices.EqualityOperator(hit.gameObject.tag, "cogumelo"))
 		{
 			MonoBehaviour.print("cogumelo");
 			// Halves the time scale and sets it back to 1 after WaitForSeconds(5), which counts
 			// scaled game time.
 			Time.timeScale = 0.5f;
-			yield return new WaitForSeconds((float)5);
+			yield return new WaitForSeconds(5);
 			Time.timeScale = 1f;
 		}
 	}
 
 	public virtual void Update()
 	{
-		bool num = Input.GetButtonDown("Fire1");
-		if (num)
+		if (Input.GetButtonDown("Fire1"))
 		{
-			UnityEngine.Object.Instantiate(cuspe, ((Component)this).transform.position, ((Component)this).transform.rotation);
-			object obj = UnityEngine.Object.Instantiate(bulliprefab, GameObject.Find("spawnpoint").transform.position, Quaternion.identity);
+			UnityEngine.Object.Instantiate(cuspe, transform.position, transform.rotation);
+			object bulli = UnityEngine.Object.Instantiate(bulliprefab, GameObject.Find("spawnpoint").transform.position, Quaternion.identity);
 			// The shot's rigidbody gets force 2000 along the player's facing, through a dynamic
 			// property lookup.
-			object args = ((Component)this).transform.forward * (float)2000;
-			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(obj, "rigidbody"), "AddForce", new object[1] { args }, typeof(MonoBehaviour));
+			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(bulli, "rigidbody"), "AddForce", new object[1] { transform.forward * 2000 }, typeof(MonoBehaviour));
 		}
 	}
 
 	public virtual void LateUpdate()
 	{
 		// The dead clip is replayed every frame while LIVES is 0 or below.
-		bool flag = HealthControl.LIVES <= 0;
-		bool num = flag;
-		if (num)
+		if (HealthControl.LIVES <= 0)
 		{
-			((Component)this).animation.Play("dead");
+			animation.Play("dead");
 		}
-		bool num2 = dead;
-		if (num2)
+		if (dead)
 		{
 			// At LIFE 0 the flag is cleared and the prompt below is spawned in the same frame, so
 			// the prompt appears once.
-			bool flag2 = HealthControl.LIFE >= 0;
-			bool num3 = flag2;
-			if (num3)
+			if (HealthControl.LIFE >= 0)
 			{
 				dead = false;
 			}
-			bool flag3 = HealthControl.LIFE <= 0;
-			bool num4 = flag3;
-			if (num4)
+			if (HealthControl.LIFE <= 0)
 			{
 				// A Continue prompt is spawned while any continue remains, and gameover is spawned
 				// otherwise. The two conditions never both hold.
-				bool flag4 = continues >= 1;
-				bool num5 = flag4;
-				if (num5)
+				if (continues >= 1)
 				{
 					MonoBehaviour.print("sem vida");
 					UnityEngine.Object.Instantiate(Continue);
 				}
-				bool flag5 = continues <= 0;
-				bool num6 = flag5;
-				if (num6)
+				if (continues <= 0)
 				{
 					UnityEngine.Object.Instantiate(gameover);
 				}
@@ -144,8 +127,8 @@ public class candyzilla_stats : MonoBehaviour
 		HealthControl.LIFE--;
 		HealthControl.LIVES = 3;
 		dead = true;
-		((Component)this).transform.position = ((Component)respawn).transform.position;
-		((Component)this).animation.PlayQueued("idle", QueueMode.PlayNow);
+		transform.position = respawn.transform.position;
+		animation.PlayQueued("idle", QueueMode.PlayNow);
 	}
 
 	public virtual void Main()

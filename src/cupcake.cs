@@ -19,17 +19,12 @@ public class cupcake : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		bool flag = RuntimeServices.EqualityOperator(((Component)other).gameObject.tag, "Player");
 		// This caps healing at 3 LIVES. At 3 or more, the cupcake stays in place for later.
-		bool flag2 = HealthControl.LIVES <= 2;
-		bool flag3 = flag & flag2;
-		bool num = flag3;
-		if (num)
+		if (RuntimeServices.EqualityOperator(other.gameObject.tag, "Player") && HealthControl.LIVES <= 2)
 		{
 			HealthControl.LIVES++;
-			Transform transform = null;
-			transform = (Transform)RuntimeServices.Coerce(UnityEngine.Object.Instantiate(particula, ((Component)this).transform.position, ((Component)this).transform.rotation), typeof(Transform));
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			UnityEngine.Object.Instantiate(particula, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 

@@ -21,11 +21,10 @@ public class destruindo_muro : MonoBehaviour
 	public virtual void OnCollisionEnter(Collision collision)
 	{
 		// The match must be exact: with count 5, the wall breaks at 5 candies but not at 4 or 6.
-		bool num = count == score.docinho;
-		if (num)
+		if (count == score.docinho)
 		{
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
-			UnityEngine.Object.Instantiate(particula, ((Component)this).transform.position, ((Component)this).transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
+			UnityEngine.Object.Instantiate(particula, transform.position, transform.rotation);
 		}
 	}
 

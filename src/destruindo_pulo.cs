@@ -19,7 +19,7 @@ public class destruindo_pulo : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		UnityEngine.Object.Destroy(((Component)this).gameObject, lifeTime);
+		UnityEngine.Object.Destroy(gameObject, lifeTime);
 	}
 
 	public virtual void Main()
