@@ -37,15 +37,15 @@ public class GhostShooter : MonoBehaviour
 	{
 		if ((bool)target)
 		{
-			Quaternion quaternion = Quaternion.LookRotation(target.position - ((Component)this).transform.position);
-			((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, quaternion, Time.deltaTime * damp);
-			int time = (int)Time.time;
+			Quaternion rotation = Quaternion.LookRotation(target.position - transform.position);
+			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * damp);
+			int seconds = (int)Time.time;
 			// Whole seconds 1, 3 and 5 are odd and allow firing, while 0, 2 and 4 rest, so there
 			// is at most one shot every two seconds.
-			int num2 = time % 2;
-			if (num2 != 0 && !(Vector3.Distance(((Component)this).transform.position, target.position) > range))
+			int secmod2 = seconds % 2;
+			if (secmod2 != 0 && !(Vector3.Distance(transform.position, target.position) > range))
 			{
-				Shoot(time);
+				Shoot(seconds);
 			}
 		}
 	}
@@ -54,15 +54,13 @@ public class GhostShooter : MonoBehaviour
 	{
 		// savedTime holds the last second fired on. Update calls this every frame of an odd
 		// second, so only the first call fires.
-		bool num = !RuntimeServices.EqualityOperator(seconds, savedTime);
-		if (num)
+		if (!RuntimeServices.EqualityOperator(seconds, savedTime))
 		{
-			object obj = UnityEngine.Object.Instantiate(bullitPrefab, ((Component)((Component)this).transform.Find("spawnpointfantasma")).transform.position, Quaternion.identity);
-			object args = ((Component)this).transform.forward * (float)1000;
-			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(obj, "rigidbody"), "AddForce", new object[1] { args }, typeof(MonoBehaviour));
-			((Component)this).animation.PlayQueued("shoot", QueueMode.PlayNow);
+			object bulli = UnityEngine.Object.Instantiate(bullitPrefab, transform.Find("spawnpointfantasma").transform.position, Quaternion.identity);
+			UnityRuntimeServices.Invoke(UnityRuntimeServices.GetProperty(bulli, "rigidbody"), "AddForce", new object[1] { transform.forward * 1000 }, typeof(MonoBehaviour));
+			animation.PlayQueued("shoot", QueueMode.PlayNow);
 			savedTime = seconds;
-			((Component)this).animation.PlayQueued("stand", QueueMode.CompleteOthers);
+			animation.PlayQueued("stand", QueueMode.CompleteOthers);
 		}
 	}
 

@@ -21,23 +21,21 @@ public class SoulOnDeath : MonoBehaviour
 
 	public virtual void Awake()
 	{
-		int num = 0;
-		Quaternion rotation = ((Component)this).transform.rotation;
+		Quaternion rotation = transform.rotation;
 		// These are raw quaternion components, not Euler angles. The y and w components are left
 		// as they were.
-		rotation.x = num;
-		((Component)this).transform.rotation = rotation;
-		int num2 = 0;
-		Quaternion rotation2 = ((Component)this).transform.rotation;
-		rotation2.z = num2;
-		((Component)this).transform.rotation = rotation2;
+		rotation.x = 0;
+		transform.rotation = rotation;
+		rotation = transform.rotation;
+		rotation.z = 0;
+		transform.rotation = rotation;
 	}
 
 	public virtual void dead()
 	{
 		// The new soul is kept in tempsoul before this object is destroyed.
-		tempsoul = (Transform)RuntimeServices.Coerce(UnityEngine.Object.Instantiate(soul, ((Component)this).transform.position, ((Component)this).transform.rotation), typeof(Transform));
-		UnityEngine.Object.Destroy(((Component)this).gameObject);
+		tempsoul = (Transform)UnityEngine.Object.Instantiate(soul, transform.position, transform.rotation);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 
 	public virtual void Main()

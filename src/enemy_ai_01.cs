@@ -33,7 +33,7 @@ public class enemy_ai_01 : MonoBehaviour
 	public virtual void Awake()
 	{
 		target = GameObject.FindWithTag("Player").transform;
-		((Component)this).animation.Play("idle");
+		animation.Play("idle");
 	}
 
 	public virtual void OnTriggerEnter(Collider hit)
@@ -44,35 +44,33 @@ public class enemy_ai_01 : MonoBehaviour
 	{
 		if ((bool)target && Move())
 		{
-			((Component)this).transform.Translate(Vector3.forward * Time.deltaTime * (float)moveSpeed);
+			transform.Translate(Vector3.forward * Time.deltaTime * moveSpeed);
 			// A Slerp factor of deltaTime × 60 is about 1 at 60 fps, so turning is nearly instant.
-			Quaternion quaternion = Quaternion.LookRotation(target.position - ((Component)this).transform.position, Vector3.up);
-			((Component)this).transform.rotation = Quaternion.Slerp(((Component)this).transform.rotation, quaternion, Time.deltaTime * 60f);
+			Quaternion rotation = Quaternion.LookRotation(target.position - transform.position, Vector3.up);
+			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * 60f);
 		}
 	}
 
 	public virtual bool Move()
 	{
-		if (Vector3.Distance(((Component)this).transform.position, target.position) <= range)
+		if (Vector3.Distance(transform.position, target.position) <= range)
 		{
-			if (Vector3.Distance(((Component)this).transform.position, target.position) <= atackrange)
+			if (Vector3.Distance(transform.position, target.position) <= atackrange)
 			{
-				if (Vector3.Distance(((Component)this).transform.position, target.position) <= tocloser)
+				if (Vector3.Distance(transform.position, target.position) <= tocloser)
 				{
 					MonoBehaviour.print("stay");
 					return false;
 				}
-				((Component)this).animation.Play("walk");
+				animation.Play("walk");
 				return true;
 			}
 			RaycastHit hitInfo = default(RaycastHit);
 			// Beyond atackrange, the first collider on the line to the player must be tagged
 			// Player, or the chase stops and the blocking object's name is printed.
-			bool num = Physics.Linecast(((Component)this).transform.position, target.position, out hitInfo);
-			if (num)
+			if (Physics.Linecast(transform.position, target.position, out hitInfo))
 			{
-				bool num2 = RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hitInfo.collider, "gameObject"), "tag"), "Player");
-				if (!num2)
+				if (!RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hitInfo.collider, "gameObject"), "tag"), "Player"))
 				{
 					MonoBehaviour.print(RuntimeServices.InvokeBinaryOperator("op_Addition", "iten no caminho:", UnityRuntimeServices.GetProperty(UnityRuntimeServices.GetProperty(hitInfo.collider, "gameObject"), "name")));
 					return false;

@@ -26,16 +26,12 @@ public class enemyhealt : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider hit)
 	{
-		bool flag = RuntimeServices.EqualityOperator(((Component)hit).gameObject.tag, "tiro");
-		bool num = flag;
-		if (num)
+		if (RuntimeServices.EqualityOperator(hit.gameObject.tag, "tiro"))
 		{
 			Healt--;
 			MonoBehaviour.print("Healt");
 		}
-		bool flag2 = RuntimeServices.EqualityOperator(((Component)hit).gameObject.tag, "Danger");
-		bool num2 = flag2;
-		if (num2)
+		if (RuntimeServices.EqualityOperator(hit.gameObject.tag, "Danger"))
 		{
 			Healt -= 1000;
 			MonoBehaviour.print("Healt");
@@ -44,11 +40,10 @@ public class enemyhealt : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool num = Healt <= 0;
-		if (num)
+		if (Healt <= 0)
 		{
-			tempsoul = (Transform)RuntimeServices.Coerce(UnityEngine.Object.Instantiate(fantasmadead, ((Component)this).transform.position, ((Component)this).transform.rotation), typeof(Transform));
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			tempsoul = (Transform)UnityEngine.Object.Instantiate(fantasmadead, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 

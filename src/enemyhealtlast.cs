@@ -27,11 +27,10 @@ public class enemyhealtlast : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool num = Healt <= 0;
-		if (num)
+		if (Healt <= 0)
 		{
-			tempsoul = (Transform)RuntimeServices.Coerce(UnityEngine.Object.Instantiate(fantasmadead, ((Component)this).transform.position, ((Component)this).transform.rotation), typeof(Transform));
-			UnityEngine.Object.Destroy(((Component)this).gameObject);
+			tempsoul = (Transform)UnityEngine.Object.Instantiate(fantasmadead, transform.position, transform.rotation);
+			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
 
