@@ -34,9 +34,9 @@ public class KongregateAPI : UnityEngine.MonoBehaviour {
         // indexing fail.
         System.Object parts = UnityScript.Lang.UnityRuntimeServices.Invoke(userInfoString, "Split", new System.Object[] {
                     '|'}, typeof(UnityEngine.MonoBehaviour));
-        this.userId = ((int)(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityScript.Lang.UnityBuiltins), "parseInt", new System.Object[] {
+        this.userId = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(UnityScript.Lang.UnityRuntimeServices.Invoke(typeof(UnityScript.Lang.UnityBuiltins), "parseInt", new System.Object[] {
                                 Boo.Lang.Runtime.RuntimeServices.GetSlice(parts, string.Empty, new System.Object[] {
-                                        0})}, typeof(UnityEngine.MonoBehaviour)))));
+                                        0})}, typeof(UnityEngine.MonoBehaviour)));
         username = ((string)(Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.GetSlice(parts, string.Empty, new System.Object[] {
                             1}), typeof(string))));
         this.gameAuthToken = ((string)(Boo.Lang.Runtime.RuntimeServices.Coerce(Boo.Lang.Runtime.RuntimeServices.GetSlice(parts, string.Empty, new System.Object[] {
@@ -54,11 +54,11 @@ public class KongregateAPI : UnityEngine.MonoBehaviour {
                 UnityEngine.GUILayout.Label("Not Connected");
             }
             UnityEngine.GUILayout.BeginHorizontal();
-            this.stat = UnityEngine.GUILayout.TextField(this.stat, UnityEngine.GUILayout.Width(((float)(100))));
+            this.stat = UnityEngine.GUILayout.TextField(this.stat, UnityEngine.GUILayout.Width(100));
             if (UnityEngine.GUILayout.Button("-")) {
                 // Math.Max keeps the value from going below zero: at 0, pressing - gives Max(0,
                 // -1) = 0, while + has no upper limit.
-                this.statValue = System.Math.Max(((int)(0)), ((int)((this.statValue - 1))));
+                this.statValue = System.Math.Max(0, this.statValue - 1);
             }
             UnityEngine.GUILayout.Label(System.Convert.ToString(this.statValue));
             if (UnityEngine.GUILayout.Button("+")) {
@@ -80,7 +80,7 @@ public class KongregateAPI : UnityEngine.MonoBehaviour {
         // If a scanned instance is already marked primary, this GameObject is destroyed; otherwise
         // this instance becomes primary.
         KongregateAPI[] scripts = (UnityEngine.Object.FindObjectsOfType(typeof(KongregateAPI)) as KongregateAPI[]);
-        for (int i = 0; (i < ((System.Array)(scripts)).Length); ++i) {
+        for (int i = 0; (i < scripts.Length); ++i) {
             if (scripts[i].primaryScript) {
                 primaryFound = true;
             }

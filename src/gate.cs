@@ -20,12 +20,12 @@ public class gate : MonoBehaviour
 	{
 		if (count == score.docinho)
 		{
-			((Component)this).animation.Play("open");
+			animation.Play("open");
 		}
 	}
 
 	public virtual void Main()
 	{
-		((Component)this).animation.wrapMode = WrapMode.ClampForever;
+		animation.wrapMode = WrapMode.ClampForever;
 	}
 }

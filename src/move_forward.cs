@@ -19,10 +19,9 @@ public class move_forward : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = ((Component)this).transform.position.x + speed * Time.deltaTime;
-		Vector3 position = ((Component)this).transform.position;
-		position.x = num;
-		((Component)this).transform.position = position;
+		Vector3 position = transform.position;
+		position.x += speed * Time.deltaTime;
+		transform.position = position;
 	}
 
 	public virtual void Main()

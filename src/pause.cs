@@ -31,15 +31,14 @@ public class pause : MonoBehaviour
 		// Time scale is global and outlives scenes, so it is reset here in case a scene starts
 		// while time is frozen.
 		Time.timeScale = 1f;
-		pauseFilter = ((Component)Camera.main).GetComponent(typeof(SepiaToneEffect));
+		pauseFilter = Camera.main.GetComponent(typeof(SepiaToneEffect));
 	}
 
 	public virtual void LateUpdate()
 	{
 		// Runs in LateUpdate, so other scripts' Update calls this frame still saw the old time
 		// scale.
-		bool num = Input.GetKeyDown("escape");
-		if (num)
+		if (Input.GetKeyDown("escape"))
 		{
 			switch (pauseStatus)
 			{
@@ -71,13 +70,12 @@ public class pause : MonoBehaviour
 		pauseStatus = Status.Off;
 		// Depends on the overlay keeping the default "pause(Clone)" name that Instantiate gives
 		// it.
-		GameObject gameObject = GameObject.Find("pause(Clone)");
-		UnityEngine.Object.Destroy(gameObject);
+		UnityEngine.Object.Destroy(GameObject.Find("pause(Clone)"));
 	}
 
 	public virtual bool IsGamePaused()
 	{
-		return Time.timeScale == (float)0;
+		return Time.timeScale == 0f;
 	}
 
 	public virtual void Main()

@@ -36,28 +36,27 @@ public class pointmouse : MonoBehaviour
 	{
 		int layerMask = 1024;
 		// Inverted mask: the ray can hit every layer except layer 10, the only bit set in 1024.
-		int num = ~layerMask;
-		Plane plane = new Plane(Vector3.up, ((Component)this).transform.position);
+		int hitMask = ~layerMask;
+		Plane plane = new Plane(Vector3.up, transform.position);
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		float enter = (float)0;
+		float enter = 0f;
 		RaycastHit raycastHit = default(RaycastHit);
 		// The ray is cast at most 100 units from the camera.
-		bool num2 = Physics.Raycast(ray, out raycastHit, (float)100, num);
-		if (num2)
+		bool rayHit = Physics.Raycast(ray, out raycastHit, 100f, hitMask);
+		if (rayHit)
 		{
 			Debug.DrawLine(ray.origin, raycastHit.point);
 		}
-		bool num3 = plane.Raycast(ray, out enter);
-		if (num2 && num3)
+		bool planeHit = plane.Raycast(ray, out enter);
+		if (rayHit && planeHit)
 		{
 			Vector3 point = raycastHit.point;
 			// targetPosition persists between frames, so the object keeps easing toward the last
 			// accepted point.
 			targetPosition = point;
-			Quaternion quaternion = Quaternion.LookRotation(point - ((Component)this).transform.position);
-			((Component)this).transform.rotation = quaternion;
+			transform.rotation = Quaternion.LookRotation(point - transform.position);
 		}
-		((Component)this).transform.position = Vector3.Lerp(((Component)this).transform.position, targetPosition, Time.deltaTime * (float)smooth);
+		transform.position = Vector3.Lerp(transform.position, targetPosition, Time.deltaTime * smooth);
 	}
 
 	public virtual void Main()

@@ -37,16 +37,16 @@ public class serra_lauch : MonoBehaviour
 	{
 		// A spawn happens only after Time.time passes nextBirth. For example, a spawn at 10 s with
 		// birthRate 3 blocks the next one until after 13 s.
-		if ((bool)target && birth() && !(!(Time.time > nextBirth)))
+		if ((bool)target && birth() && Time.time > nextBirth)
 		{
-			nextBirth = Time.time + (float)birthRate;
-			UnityEngine.Object.Instantiate(serra, laucher.position, ((Component)this).transform.rotation);
+			nextBirth = Time.time + birthRate;
+			UnityEngine.Object.Instantiate(serra, laucher.position, transform.rotation);
 		}
 	}
 
 	public virtual bool birth()
 	{
-		return Vector3.Distance(((Component)this).transform.position, target.position) <= range;
+		return Vector3.Distance(transform.position, target.position) <= range;
 	}
 
 	public virtual void Main()

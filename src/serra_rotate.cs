@@ -15,7 +15,7 @@ public class serra_rotate : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).transform.Rotate((float)0, (float)0, 360f * Time.deltaTime);
+		transform.Rotate(0, 0, 360f * Time.deltaTime);
 	}
 
 	public virtual void Main()
